@@ -7,7 +7,7 @@ namespace RenlaVo
     public partial class DlgLed : Form
     {
         /// <summary>
-        /// Dialog that sends one LED_CONTROL packet to the current receiver; Rx/Tx boxes are
+        /// Dialog that sends one LED_SET packet to the current receiver; Rx/Tx boxes are
         /// read-only and only mirror the main window's addresses.
         /// </summary>
         public DlgLed(MainWindow mainWindow)
@@ -31,7 +31,7 @@ namespace RenlaVo
             {
                 pkt.receiver = (ushort)m_mainWindow.m_appData.Receiver;
                 pkt.sender = (ushort)m_mainWindow.m_appData.Sender;
-                pkt.command = (ushort)NetCommand.LED_CONTROL;
+                pkt.command = (ushort)NetCommand.LED_SET;
                 // Convert.ToUInt32 throws on empty, non-numeric, negative or over-range text, so
                 // any bad tick field lands in the catch below and nothing is sent.
                 pkt.tickBlue = Convert.ToUInt32(m_tbLedBlueTicks.Text);

@@ -16,7 +16,7 @@ namespace RenlaVo
         }
 
         /// <summary>
-        /// Sends one TEMPERATURE_GET request; the reply arrives later through RxData, not from this
+        /// Sends one TEMPERATURE_REQ request; the reply arrives later through RxData, not from this
         /// call.
         /// </summary>
         private void EvButTempGet(object sender, EventArgs e)
@@ -27,7 +27,7 @@ namespace RenlaVo
             {
                 pkt.receiver = (ushort)m_mainWindow.m_appData.Receiver;
                 pkt.sender = (ushort)m_mainWindow.m_appData.Sender;
-                pkt.command = (ushort)NetCommand.TEMPERATURE_GET;
+                pkt.command = (ushort)NetCommand.TEMPERATURE_REQ;
             }
             catch
             {

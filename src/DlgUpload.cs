@@ -177,14 +177,14 @@ namespace RenlaVo
 
 		private void EvButSendMarkReset(object sender, EventArgs e)
 		{
-			// Marking the application uses the same START_UPDATE command as the start step but
+			// Marking the application uses the same START_UPDATE_SET command as the start step but
 			// leaves size and CRC at their defaults.
 			SStartUpdateSet s = new SStartUpdateSet();
 			try
 			{
 				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
 				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
-				s.command = (ushort)NetCommand.START_UPDATE;
+				s.command = (ushort)NetCommand.START_UPDATE_SET;
 				s.magic = Convert.ToUInt16(m_tbAppMagic.Text, 16);
 			}
 			catch
@@ -207,7 +207,7 @@ namespace RenlaVo
 			{
 				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
 				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
-				s.command = (ushort)(NetCommand.START_UPDATE);
+				s.command = (ushort)(NetCommand.START_UPDATE_SET);
 				s.size = Convert.ToUInt32(m_tbStartSize.Text, 16);
 				s.magic = Convert.ToUInt16(m_tbStartMagic.Text, 16);
 				s.crc = Convert.ToUInt16(m_tbStartCrc.Text, 16);
@@ -242,7 +242,7 @@ namespace RenlaVo
 			{
 				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
 				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
-				s.command = (ushort)(NetCommand.BINARY_DATA);
+				s.command = (ushort)(NetCommand.BINARY_DATA_SET);
 			}
 			catch
 			{
@@ -270,7 +270,7 @@ namespace RenlaVo
 			{
 				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
 				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
-				s.command = (ushort)(NetCommand.END_UPDATE);
+				s.command = (ushort)(NetCommand.END_UPDATE_SET);
 			}
 			catch
 			{

@@ -253,6 +253,8 @@ namespace RenlaVo
     {
       if (m_mqtt != null)
       {
+        m_appData.MqttName = m_tbMqttName.Text;
+        m_appData.MqttPsw = m_tbMqttPsw.Text;
         m_mqtt.Connect();
       }
     }
