@@ -144,7 +144,11 @@ namespace RenlaVo
 
     private void EvButHelp(object sender, EventArgs e)
     {
-
+      MessageBox.Show("Connect the node: Scan for FTDI devices, choose one and press Connect, or tick \"Use Simulation UART Connection\" and press Connect.\n"
+        + "MQTT/ Node Connection: choose your Topic/Node (it becomes the sender), enter Name and Password and press Connect.\n"
+        + "Send a message: choose Receiver and Command, enter Aux and Payload (hex) and press Send, or type the raw message (hex bytes) below and send it.\n"
+        + "Device Functions open the dialogs for firmware upload, FLASH data and parameters, temperature, LEDs and the debug buffer.",
+        "RenlaVo Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     private void EvButInfo(object sender, EventArgs e)
@@ -719,7 +723,7 @@ namespace RenlaVo
           break;
         case NetCommand.START_UPDATE_SET :
           SStartUpdateSet su = BytesToStruct<SStartUpdateSet>( data );
-          txmsg = string.Format("{0, -10}{1, -25}{2, -25}{3, -20}{4, -10}{5:X4, -10}{6:X4, -10}{7:X4, -10}",DateTime.Now.ToLongTimeString(),(NetNode)su.receiver,(NetNode)su.sender,(NetCommand)su.command,su.aux,su.size,su.magic,su.crc);
+          txmsg = string.Format("{0, -10}{1, -25}{2, -25}{3, -20}{4, -10}{5,-10:X4}{6,-10:X4}{7,-10:X4}",DateTime.Now.ToLongTimeString(),(NetNode)su.receiver,(NetNode)su.sender,(NetCommand)su.command,su.aux,su.size,su.magic,su.crc);
           break;
         case NetCommand.START_UPDATE_ACK :
         case NetCommand.START_UPDATE_NACK :
@@ -942,7 +946,7 @@ namespace RenlaVo
         case NetCommand.PARAMETER_REQ :
           SParamReq request = BytesToStruct<SParamReq>( data );
           // A parameter number outside 1..4, or a format that is neither VAL_INT nor VAL_FLOAT,
-          // leaves tData all zero, yet bResponse is still set and a zero frame is sent.
+          // leaves tData all zero, and then nothing is sent.
           if (request.number == 1)
           {
             if (request.format == USignal.VAL_INT) // Integer
@@ -1003,7 +1007,7 @@ namespace RenlaVo
               tData = StructToBytes( FlashData.m_paramFloat4, 58 );
             }
           }
-          bResponse = true;
+          bResponse = ReadUInt16(tData,4) == (ushort)NetCommand.PARAMETER_RES;
           break;
         case NetCommand.PARAMETER_SET :
           // The same bytes are read both as int and as float records. The shared header gives

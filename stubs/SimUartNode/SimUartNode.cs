@@ -15,6 +15,9 @@ namespace SimUartNode
     {
         const int MsgSize = 58;
         const int Messages = 64;
+        // held here so the maps stay open while the thread uses them
+        static MemoryMappedFile m_output;
+        static MemoryMappedFile m_input;
 
         [STAThread]
         static void Main()
@@ -28,9 +31,9 @@ namespace SimUartNode
         /// </summary>
         public static void Start()
         {
-            MemoryMappedViewAccessor output = MemoryMappedFile.CreateOrOpen(NetNode.PC_RALLERIX_BASE_1000.ToString() + "_Output", Messages * MsgSize + 2).CreateViewAccessor();
-            MemoryMappedViewAccessor input = MemoryMappedFile.CreateOrOpen(NetNode.PC_RALLERIX_BASE_1000.ToString() + "_Input", Messages * MsgSize + 2).CreateViewAccessor();
-            Thread thread = new Thread(() => Run(output, input));
+            m_output = MemoryMappedFile.CreateOrOpen(NetNode.PC_RALLERIX_BASE_1000.ToString() + "_Output", Messages * MsgSize + 2);
+            m_input = MemoryMappedFile.CreateOrOpen(NetNode.PC_RALLERIX_BASE_1000.ToString() + "_Input", Messages * MsgSize + 2);
+            Thread thread = new Thread(() => Run(m_output.CreateViewAccessor(), m_input.CreateViewAccessor()));
             thread.IsBackground = true;
             thread.Start();
         }
