@@ -23,7 +23,7 @@ case "$1" in
     if ! (exec 3<>/dev/tcp/127.0.0.1/1883) 2>/dev/null; then
       conf=$(mktemp)
       printf 'listener 1883 127.0.0.1\nallow_anonymous true\n' > "$conf"
-      mosquitto -c "$conf" & broker=$!
+      mosquitto -c "$conf" >/dev/null 2>&1 & broker=$!
       sleep 1
     fi
     set +e
