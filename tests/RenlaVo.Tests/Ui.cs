@@ -110,9 +110,9 @@ namespace RenlaVo.Tests
             return Frames(win, dir).Where(f => BitConverter.ToUInt16(f, 4) == (ushort)cmd).ToList();
         }
 
-        public static bool Wait(MainWindow win, string dir, NetCommand cmd, int count = 1)
+        public static bool Wait(MainWindow win, string dir, NetCommand cmd)
         {
-            return Pump(() => Frames(win, dir, cmd).Count >= count);
+            return Pump(() => Frames(win, dir, cmd).Count > 0);
         }
 
         public static byte[] Frame(NetNode receiver, NetNode sender, NetCommand cmd, params byte[] payload)

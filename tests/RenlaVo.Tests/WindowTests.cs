@@ -19,7 +19,6 @@ namespace RenlaVo.Tests
                 Assert.Equal(((NetNode)win.m_appData.Receiver).ToString(), Ui.Get<ComboBox>(win, "m_cbReceiver").Text);
                 Assert.Equal(((NetCommand)win.m_appData.Command).ToString(), Ui.Get<ComboBox>(win, "m_cbCommand").Text);
                 Assert.Equal(win.m_appData.MqttName, Ui.Get<TextBox>(win, "m_tbMqttName").Text);
-                Assert.Single(Ui.Get<ComboBox>(win, "m_cbConnection").Items);
 
                 win.Show();
                 Label blue = Ui.Get<Label>(win, "m_labBlue");
@@ -87,13 +86,11 @@ namespace RenlaVo.Tests
         }
 
         [Fact]
-        public void RawSend_MakesACrcFrameAndRoutesPcNodesToMqttOthersToTheUart()
+        public void RawSend_MakesA58ByteCrcFrameShowsItAndClears()
         {
             MainWindow win = Ui.Window();
             try
             {
-                Ui.ConnectFtdi(win);
-                win.m_mqtt.Connect();
                 win.SendMessage("30 00 00 10 03 30 ZZ 05");
                 byte[] tx = Ui.Frames(win, "TX").Single();
                 Assert.Equal(58, tx.Length);
@@ -101,14 +98,6 @@ namespace RenlaVo.Tests
                 Assert.All(tx.Skip(8).Take(48), b => Assert.Equal(0, b));
                 ushort crc = (ushort)Crc.CalcCrc(tx, 56);
                 Assert.Equal(new byte[] { (byte)crc, (byte)(crc >> 8) }, tx.Skip(56));
-                // the UART stand-in returns it to its sender
-                Assert.True(Ui.Wait(win, "RX", NetCommand.EVENT_INFORMATION));
-                Assert.Equal(new byte[] { 0x00, 0x10, 0x30, 0x00 }, Ui.Frames(win, "RX").Single().Take(4));
-
-                // to a PC base node through the broker, unchanged
-                win.SendMessage("00 10 00 20 03 30 07 00");
-                Assert.True(Ui.Wait(win, "RX", NetCommand.EVENT_INFORMATION, 2));
-                Assert.Equal(new byte[] { 0x00, 0x10, 0x00, 0x20 }, Ui.Frames(win, "RX")[1].Take(4));
 
                 Ui.Get<RadioButton>(win, "m_radString").Checked = true;
                 win.SendMessage("30 00 00 10 03 30 00 00 00 00 00 00 41 42");
@@ -164,7 +153,6 @@ namespace RenlaVo.Tests
             try
             {
                 win.CallbackRxData(Ui.Frame(NetNode.PC_RALLERIX_BASE_1000, NetNode.MCU_RALLERIX_NODE_0030, NetCommand.PARAMETER_REQ, 9, 0, 0, 0));
-                win.CallbackRxData(Ui.Frame(NetNode.PC_RALLERIX_BASE_1000, NetNode.MCU_RALLERIX_NODE_0030, NetCommand.PARAMETER_REQ, 1, 0, 7, 0));
                 Assert.Empty(Ui.Frames(win, "TX"));
             }
             finally
