@@ -27,8 +27,9 @@ namespace RenlaVo.Tests
         }
 
         /// <summary>
-        /// A shown main window, sender PC_RALLERIX_BASE_1000, byte view, settings kept in a
-        /// temporary folder so a test never writes the settings of a real run.
+        /// A shown main window, sender PC_RALLERIX_BASE_1000, receiver MCU_RALLERIX_NODE_0030, the
+        /// default magic ACDC, byte view, settings kept in a temporary folder so a test neither
+        /// writes nor depends on the settings of a real run.
         /// </summary>
         public static MainWindow Window()
         {
@@ -38,6 +39,7 @@ namespace RenlaVo.Tests
             win.m_appData.MqttPort = 1883;
             win.m_appData.Sender = (ushort)NetNode.PC_RALLERIX_BASE_1000;
             win.m_appData.Receiver = (ushort)NetNode.MCU_RALLERIX_NODE_0030;
+            win.m_appData.MagicNumber = "ACDC";
             Get<TextBox>(win, "m_tbSender").Text = NetNode.PC_RALLERIX_BASE_1000.ToString();
             Get<ComboBox>(win, "m_cbReceiver").Text = NetNode.MCU_RALLERIX_NODE_0030.ToString();
             Get<RadioButton>(win, "m_radByte").Checked = true;
