@@ -13,7 +13,7 @@ namespace RenlaVo
 	{
 		/// <summary>
 		/// These defaults apply when no AppData.xml exists, and Read also restores them when a
-		/// stored MQTT value is empty or the port is 0.
+		/// stored MQTT value is missing or empty or the port is 0.
 		/// </summary>
 		private const string MqttNameDef = "Rallerix";
 		private const string MqttPswDef = "YOUR_MQTT_PASSWORD";
@@ -117,15 +117,15 @@ namespace RenlaVo
 				// close stream
 				stream.Close();
 				
-				if (this.MqttName == "")
+				if (string.IsNullOrEmpty(this.MqttName))
 				{
 					this.MqttName = MqttNameDef;
 				}
-				if (this.MqttPsw == "")
+				if (string.IsNullOrEmpty(this.MqttPsw))
 				{
 					this.MqttPsw = MqttPswDef;
 				}
-				if (this.MqttBroker == "")
+				if (string.IsNullOrEmpty(this.MqttBroker))
 				{
 					this.MqttBroker = MqttBrokerDef;
 				}

@@ -228,13 +228,14 @@ namespace RenlaVo
 		private void EvButSendBinary(object sender, EventArgs e)
 		{
 			// m_start is set only by EvButSendStart, so the first click after a start begins at
-			// line zero.
+			// line zero; a later click sends the last record again, and a click before any record
+			// was sent begins at line zero as well.
 			if (m_start)
 			{
 				m_pbUpload.Value = 0;
 				m_start = false;
 			}
-			else
+			else if (m_pbUpload.Value > 0)
 				m_pbUpload.Value--;
 			m_pbUpload.Maximum = m_hexLines.Count;
 			SMessageSimple s = new SMessageSimple();

@@ -128,7 +128,7 @@ namespace RenlaVo
       //
         NetCommand c = (NetCommand)Enum.Parse( typeof(NetCommand), m_cbCommand.Text );
         m_appData.Command = (ushort)c;
-        m_appData.Aux = Convert.ToInt32(m_tbAux.Text);
+        m_appData.Aux = Convert.ToInt32(m_tbAux.Text,16);
         m_appData.MqttName = m_tbMqttName.Text;
         m_appData.MqttPsw = m_tbMqttPsw.Text;
       }
@@ -235,6 +235,7 @@ namespace RenlaVo
         m_simFtdi = new SimFtdi( this );
         res = m_simFtdi.Connect();
         m_tbConnection.Text = res;
+        m_butFtdiConnect.Enabled = false;
       }
       else
       {
@@ -423,7 +424,10 @@ namespace RenlaVo
         default :
           if (m_ckSimulation.Checked)
           {
-            m_simFtdi.Send(txData);
+            if (m_simFtdi != null)
+            {
+              m_simFtdi.Send(txData);
+            }
           }
           else
           {
@@ -683,8 +687,18 @@ namespace RenlaVo
             m_mqtt.Send(rxData);
             break;
           default :
-            // send to FTDI adapter
-            m_usbFtdi.Send(rxData);
+            // send to FTDI adapter, or to the simulated UART in simulation mode
+            if (m_ckSimulation.Checked)
+            {
+              if (m_simFtdi != null)
+              {
+                m_simFtdi.Send(rxData);
+              }
+            }
+            else
+            {
+              m_usbFtdi.Send(rxData);
+            }
             break;
         }
       }

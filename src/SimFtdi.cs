@@ -50,7 +50,8 @@ namespace RenlaVo
 			m_mapOutput = MemoryMappedFile.CreateOrOpen(NetNode.PC_RALLERIX_BASE_1000.ToString() +"_Output", m_mapOutputMessages * rxIsrMsgSize + 2);
 			m_mapOutputAcc = m_mapOutput.CreateViewAccessor();
 			m_mapOutputRxCnt = 0;
-			m_mapOutputTxCnt = 0;
+			// The write index goes on from the shared header, which keeps it across a reconnect.
+			m_mapOutputTxCnt = m_mapOutputAcc.ReadByte(1L);
 
 			m_mapInput = MemoryMappedFile.CreateOrOpen(NetNode.PC_RALLERIX_BASE_1000.ToString() + "_Input", m_mapInputMessages * rxIsrMsgSize + 2);
 			m_mapInputAcc = m_mapInput.CreateViewAccessor();
@@ -74,12 +75,16 @@ namespace RenlaVo
 				m_thReceive.Abort();
 			}
 
-			// Reopens both maps and sets the local indices back to zero.
+			// Reopens both maps; the write index is taken from the shared header again.
 			SetMemoryMappedFiles();
 		}
 
 		public bool Send(byte[] data)
 		{
+			// A full ring keeps its unread messages: the new one is dropped and false returned.
+			m_mapOutputRxCnt = m_mapOutputAcc.ReadByte(0L);
+			if ((m_mapOutputTxCnt + 1) % m_mapOutputMessages == m_mapOutputRxCnt)
+				return false;
 			// Writes the data into the slot first and only then publishes the new write index, so
 			// the reader never sees the index before the data.
 			m_mapOutputAcc.WriteArray(2 + m_mapOutputTxCnt * rxIsrMsgSize, data, 0, rxIsrMsgSize);

@@ -47,6 +47,9 @@ namespace RenlaVo.Tests
                 Ui.Call(dlg, "EvButFileRead");
                 Assert.Equal("0x00000006 (6)", Text(dlg, "m_tbSize"));
                 Assert.Equal("0xD71C", Text(dlg, "m_tbCrc"));
+                // Send Binary before any Send Start sends the first record
+                Ui.Call(dlg, "EvButSendBinary");
+                Assert.Single(Ui.Frames(win, "TX", NetCommand.BINARY_DATA_SET));
 
                 Ui.Call(dlg, "EvButSendMarkReset");
                 Ui.Call(dlg, "EvButSendStart");
@@ -60,9 +63,10 @@ namespace RenlaVo.Tests
                 win.CallbackRxData(ack);
                 win.CallbackRxData(ack);
                 var records = Ui.Frames(win, "TX", NetCommand.BINARY_DATA_SET);
-                Assert.Equal(3, records.Count);
-                Assert.Equal(new byte[] { 0x04, 0x00, 0x00, 0x00, 0x01, 0x02, 0x03, 0x04, 0xF2 }, records[0].Skip(8).Take(9));
-                Assert.Equal(new byte[] { 0x00, 0x00, 0x00, 0x01, 0xFF, 0x00 }, records[2].Skip(8).Take(6));
+                Assert.Equal(4, records.Count);
+                Assert.Equal(records[0], records[1]);
+                Assert.Equal(new byte[] { 0x04, 0x00, 0x00, 0x00, 0x01, 0x02, 0x03, 0x04, 0xF2 }, records[1].Skip(8).Take(9));
+                Assert.Equal(new byte[] { 0x00, 0x00, 0x00, 0x01, 0xFF, 0x00 }, records[3].Skip(8).Take(6));
 
                 Ui.Call(dlg, "EvButSendEnd");
                 Assert.Single(Ui.Frames(win, "TX", NetCommand.END_UPDATE_SET));

@@ -47,7 +47,7 @@ namespace RenlaVo.Tests
             AppData saved = new AppData();
             saved.AppDataPath = dir;
             saved.Read();
-            Assert.Equal(new object[] { 0x3000, 0x1000, 0x2080, 12, "me" }, new object[] { saved.Receiver, saved.Sender, saved.Command, saved.Aux, saved.MqttName });
+            Assert.Equal(new object[] { 0x3000, 0x1000, 0x2080, 0x12, "me" }, new object[] { saved.Receiver, saved.Sender, saved.Command, saved.Aux, saved.MqttName });
 
             win = Ui.Window();
             win.m_appData.AppDataPath = dir;
