@@ -13,6 +13,9 @@ if [ -n "$need" ]; then
   $sudo env DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends $need
 fi
 export MONO_IOMAP=all
+# Mono's default thread suspend now and then crashes the process when a thread is aborted, as
+# SimFtdi.Disconnect does; the hybrid suspend does not
+export MONO_THREADS_SUSPEND=hybrid
 # a program with a window needs an X display: without one it runs under Xvfb
 x=""; [ -n "$DISPLAY" ] || x="xvfb-run -a"
 
