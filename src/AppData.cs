@@ -24,9 +24,9 @@ namespace RenlaVo
 		public string Company = "";
 
 		public uint UartBaudrate = 19600;
-		public int Receiver = 0x30;
-		public int Sender = 0x1000;
-		public int Command= 0x200;
+		public int Receiver = (int)NetNode.MCU_RALLERIX_NODE_0030;
+		public int Sender = (int)NetNode.PC_RALLERIX_BASE_1000;
+		public int Command= (int)NetCommand.FIRMWARE_REQ;
 		public int Aux = 0x0000;
 		public string	MqttName = MqttNameDef;
 		public string MqttPsw = MqttPswDef;

@@ -56,7 +56,7 @@ namespace RenlaVo
 			{
 				telegram.receiver = (UInt16)m_mainWindow.m_appData.Receiver;
 				telegram.sender = (UInt16)m_mainWindow.m_appData.Sender;
-				telegram.command = 0x2080;
+				telegram.command = (ushort)NetCommand.DEBUG_REQ;
 				// Nr is read as hex, e.g. "1A" becomes 26; empty, non-hex or values above FFFF
 				// throw and land in the catch.
 				telegram.num = Convert.ToUInt16(m_tbDebugNr.Text, 16);

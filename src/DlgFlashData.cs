@@ -52,7 +52,7 @@ namespace RenlaVo
       msg.sender = (ushort)m_mainWindow.m_appData.Sender;
       // This request is the only Get that is sent without the try/catch format check used by the
       // other handlers.
-      msg.command = 0x0200;
+      msg.command = (ushort)NetCommand.FIRMWARE_REQ;
 
       // Every request is serialised into a 64-byte buffer, whatever the size of the struct.
       byte[] buffer = m_mainWindow.StructToBytes<SMessageSimple>(msg, 64);
@@ -75,7 +75,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2000;
+        msg.command = (ushort)NetCommand.HARDWARE_REQ;
       }
       catch
       {
@@ -101,7 +101,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2002;
+        msg.command = (ushort)NetCommand.HARDWARE_SET;
         // Each field is padded with spaces and then cut to exactly 12 characters, so the text
         // always fills its fixed-width slot. For example, "STM32" becomes "STM32" followed by 7
         // spaces, and a 15-character entry loses its last 3 characters.
@@ -147,7 +147,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2010;
+        msg.command = (ushort)NetCommand.COMPANY_REQ;
       }
       catch
       {
@@ -173,7 +173,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2012;
+        msg.command = (ushort)NetCommand.COMPANY_SET;
         // The company name is fixed at 48 characters. Longer input is cut and shorter input is
         // padded with spaces.
         msg.name = this.m_tbCoName.Text.PadRight(48, ' ').Substring(0, 48);
@@ -211,7 +211,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2020;
+        msg.command = (ushort)NetCommand.DEVICE_REQ;
       }
       catch
       {
@@ -237,7 +237,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2022;
+        msg.command = (ushort)NetCommand.DEVICE_SET;
         // The device name has a 36-character slot and the serie field a 12-character slot. The
         // padding here must match those widths.
         msg.name = this.m_tbDevName.Text.PadRight(36, ' ').Substring(0, 36);
@@ -276,7 +276,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2030;
+        msg.command = (ushort)NetCommand.PRODUCTION_REQ;
       }
       catch
       {
@@ -302,7 +302,7 @@ namespace RenlaVo
       {
         msg.receiver = (ushort)m_mainWindow.m_appData.Receiver;
         msg.sender = (ushort)m_mainWindow.m_appData.Sender;
-        msg.command = 0x2032;
+        msg.command = (ushort)NetCommand.PRODUCTION_SET;
         // Unlike the other Set handlers, these fields are only padded, not cut to 12 characters.
         // Text longer than 12 reaches the struct at full length, so how it is stored depends on
         // StructToBytes and the SProduction layout.
@@ -378,7 +378,7 @@ namespace RenlaVo
 
       // The command is read in the machine's byte order, which is little-endian on Windows. For
       // example, bytes 0x12 0x20 at offset 4 give 0x2012.
-      NetCommand command = (NetCommand)BitConverter.ToUInt16(data, (int)4);
+      NetCommand command = (NetCommand)BitConverter.ToUInt16(data, 4);
       // Commands other than the five responses are ignored without any message.
       switch (command)
       {

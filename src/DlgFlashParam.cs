@@ -361,21 +361,21 @@ namespace RenlaVo
         {
             SParamInt txDataInt = new SParamInt();
             SParamFloat txDataFloat = new SParamFloat();
-            bool isInt = false;
+            bool isFloat = false;
             byte[] byteMsg;
 
             try
             {
                 // Format 1 builds the float message. Every other value, including 0, builds the
                 // integer message.
-                ushort tmp = Convert.ToUInt16(m_tbParaFormat.Text);
-                if (tmp == 1)
+                ushort format = Convert.ToUInt16(m_tbParaFormat.Text);
+                if (format == USignal.VAL_FLOAT)
                 {
                     txDataFloat.receiver = (ushort)m_mainWindow.m_appData.Receiver;
                     txDataFloat.sender = (ushort)m_mainWindow.m_appData.Sender;
                     txDataFloat.command = (ushort)NetCommand.PARAMETER_SET;
                     txDataFloat.number = Convert.ToUInt16(m_tbParaNr.Text);
-                    txDataFloat.format = tmp;
+                    txDataFloat.format = format;
                     // The text is parsed as a double using the current culture's decimal
                     // separator, then narrowed to float, so extra digits are lost.
                     txDataFloat.min = (float)Convert.ToDouble(m_tbParaMin.Text);
@@ -385,7 +385,7 @@ namespace RenlaVo
                     // spaces, and "millimetres" is cut to "millimetre".
                     txDataFloat.unit = m_tbParaUnit.Text.PadRight(10, ' ').Substring(0, 10);
                     txDataFloat.result = m_tbParaResult.Text.PadRight(10, ' ').Substring(0, 10);
-                    isInt = true;
+                    isFloat = true;
                 }
                 else
                 {
@@ -393,7 +393,7 @@ namespace RenlaVo
                     txDataInt.sender = (ushort)m_mainWindow.m_appData.Sender;
                     txDataInt.command = (ushort)NetCommand.PARAMETER_SET;
                     txDataInt.number = Convert.ToUInt16(m_tbParaNr.Text);
-                    txDataInt.format = tmp;
+                    txDataInt.format = format;
                     // Convert.ToInt32 throws on empty, non-numeric or out-of-range text. That
                     // lands in the catch below, and nothing is sent.
                     txDataInt.min = Convert.ToInt32(m_tbParaMin.Text);
@@ -401,7 +401,7 @@ namespace RenlaVo
                     txDataInt.meas = Convert.ToInt32(m_tbParaValue.Text);
                     txDataInt.unit = m_tbParaUnit.Text.PadRight(10, ' ').Substring(0, 10);
                     txDataInt.result = m_tbParaResult.Text.PadRight(10, ' ').Substring(0, 10);
-                    isInt = false;
+                    isFloat = false;
                 }
             }
             catch
@@ -414,7 +414,7 @@ namespace RenlaVo
                                     , MessageBoxIcon.Information);
                 return;
             }
-            if (isInt)
+            if (isFloat)
             {
                 byteMsg = m_mainWindow.StructToBytes(txDataFloat, 64);
             }
@@ -463,7 +463,7 @@ namespace RenlaVo
 
             // Format 1 means the value, minimum and maximum are floats. Any other format value is
             // shown as whole numbers.
-            if (paraInt.format == 1)
+            if (paraInt.format == USignal.VAL_FLOAT)
             {
                 m_tbParaNr.Text = paraFloat.number.ToString();
                 m_tbParaValue.Text = paraFloat.meas.ToString();

@@ -134,9 +134,9 @@ namespace RenlaVo
       }
       catch
       {
-        m_appData.Receiver = 48;
+        m_appData.Receiver = (ushort)NetNode.MCU_RALLERIX_NODE_0030;
         m_appData.Sender = (ushort)NetNode.PC_RALLERIX_BASE_1000;
-        m_appData.Command = 512;
+        m_appData.Command = (ushort)NetCommand.FIRMWARE_REQ;
         m_appData.Aux = 0;
       }
       m_appData.Write();
