@@ -14,14 +14,14 @@ namespace RenlaVo
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.Button m_butClose;
-		private System.Windows.Forms.GroupBox m_gbTemp;
+		private System.Windows.Forms.GroupBox m_gbDebug;
 		private System.Windows.Forms.Button m_butClear;
 		private System.Windows.Forms.ListView m_lvValues;
 		private System.Windows.Forms.ColumnHeader m_colNum;
 		private System.Windows.Forms.ColumnHeader m_colX;
 		private System.Windows.Forms.ColumnHeader m_colY;
 		private System.Windows.Forms.Button m_butDebugGet;
-		private System.Windows.Forms.Label m_labTempHeader;
+		private System.Windows.Forms.Label m_labDebugHeader;
 		private System.Windows.Forms.TextBox m_tbDebugTx;
 		private System.Windows.Forms.TextBox m_tbDebugRx;
 		private System.Windows.Forms.Label label1;
@@ -163,7 +163,7 @@ namespace RenlaVo
 		{
 			this.label3 = new System.Windows.Forms.Label();
 			this.m_butClose = new System.Windows.Forms.Button();
-			this.m_gbTemp = new System.Windows.Forms.GroupBox();
+			this.m_gbDebug = new System.Windows.Forms.GroupBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.m_tbDebugNr = new System.Windows.Forms.TextBox();
 			this.m_butClear = new System.Windows.Forms.Button();
@@ -172,10 +172,10 @@ namespace RenlaVo
 			this.m_colX = new System.Windows.Forms.ColumnHeader();
 			this.m_colY = new System.Windows.Forms.ColumnHeader();
 			this.m_butDebugGet = new System.Windows.Forms.Button();
-			this.m_labTempHeader = new System.Windows.Forms.Label();
+			this.m_labDebugHeader = new System.Windows.Forms.Label();
 			this.m_tbDebugTx = new System.Windows.Forms.TextBox();
 			this.m_tbDebugRx = new System.Windows.Forms.TextBox();
-			this.m_gbTemp.SuspendLayout();
+			this.m_gbDebug.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// label3
@@ -196,22 +196,22 @@ namespace RenlaVo
 			this.m_butClose.UseVisualStyleBackColor = true;
 			this.m_butClose.Click += new System.EventHandler(this.EvButClose);
 			// 
-			// m_gbTemp
+			// m_gbDebug
 			// 
-			this.m_gbTemp.Controls.Add(this.label1);
-			this.m_gbTemp.Controls.Add(this.m_tbDebugNr);
-			this.m_gbTemp.Controls.Add(this.m_butClear);
-			this.m_gbTemp.Controls.Add(this.m_lvValues);
-			this.m_gbTemp.Controls.Add(this.m_butDebugGet);
-			this.m_gbTemp.Controls.Add(this.m_labTempHeader);
-			this.m_gbTemp.Controls.Add(this.m_tbDebugTx);
-			this.m_gbTemp.Controls.Add(this.m_tbDebugRx);
-			this.m_gbTemp.Location = new System.Drawing.Point(12, 15);
-			this.m_gbTemp.Name = "m_gbTemp";
-			this.m_gbTemp.Size = new System.Drawing.Size(460, 330);
-			this.m_gbTemp.TabIndex = 21;
-			this.m_gbTemp.TabStop = false;
-			this.m_gbTemp.Text = "Debug Data";
+			this.m_gbDebug.Controls.Add(this.label1);
+			this.m_gbDebug.Controls.Add(this.m_tbDebugNr);
+			this.m_gbDebug.Controls.Add(this.m_butClear);
+			this.m_gbDebug.Controls.Add(this.m_lvValues);
+			this.m_gbDebug.Controls.Add(this.m_butDebugGet);
+			this.m_gbDebug.Controls.Add(this.m_labDebugHeader);
+			this.m_gbDebug.Controls.Add(this.m_tbDebugTx);
+			this.m_gbDebug.Controls.Add(this.m_tbDebugRx);
+			this.m_gbDebug.Location = new System.Drawing.Point(12, 15);
+			this.m_gbDebug.Name = "m_gbDebug";
+			this.m_gbDebug.Size = new System.Drawing.Size(460, 330);
+			this.m_gbDebug.TabIndex = 21;
+			this.m_gbDebug.TabStop = false;
+			this.m_gbDebug.Text = "Debug Data";
 			// 
 			// label1
 			// 
@@ -295,14 +295,14 @@ namespace RenlaVo
 			this.m_butDebugGet.UseVisualStyleBackColor = false;
 			this.m_butDebugGet.Click += new System.EventHandler(this.EvButDebugGet);
 			// 
-			// m_labTempHeader
+			// m_labDebugHeader
 			// 
-			this.m_labTempHeader.Location = new System.Drawing.Point(10, 25);
-			this.m_labTempHeader.Name = "m_labTempHeader";
-			this.m_labTempHeader.Size = new System.Drawing.Size(45, 20);
-			this.m_labTempHeader.TabIndex = 75;
-			this.m_labTempHeader.Text = "Rx/Tx";
-			this.m_labTempHeader.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.m_labDebugHeader.Location = new System.Drawing.Point(10, 25);
+			this.m_labDebugHeader.Name = "m_labDebugHeader";
+			this.m_labDebugHeader.Size = new System.Drawing.Size(45, 20);
+			this.m_labDebugHeader.TabIndex = 75;
+			this.m_labDebugHeader.Text = "Rx/Tx";
+			this.m_labDebugHeader.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// m_tbDebugTx
 			// 
@@ -327,7 +327,7 @@ namespace RenlaVo
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(484, 411);
-			this.Controls.Add(this.m_gbTemp);
+			this.Controls.Add(this.m_gbDebug);
 			this.Controls.Add(this.m_butClose);
 			this.Controls.Add(this.label3);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -335,8 +335,8 @@ namespace RenlaVo
 			this.MinimizeBox = false;
 			this.Name = "DlgDebug";
 			this.Text = "Debug Buffer";
-			this.m_gbTemp.ResumeLayout(false);
-			this.m_gbTemp.PerformLayout();
+			this.m_gbDebug.ResumeLayout(false);
+			this.m_gbDebug.PerformLayout();
 			this.ResumeLayout(false);
 
 		}

@@ -182,8 +182,8 @@ namespace RenlaVo
 			SStartUpdateSet s = new SStartUpdateSet();
 			try
 			{
-				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
-				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
+				s.receiver = (ushort)m_mainWindow.m_appData.Receiver;
+				s.sender = (ushort)m_mainWindow.m_appData.Sender;
 				s.command = (ushort)NetCommand.START_UPDATE_SET;
 				s.magic = Convert.ToUInt16(m_tbAppMagic.Text, 16);
 			}
@@ -205,9 +205,9 @@ namespace RenlaVo
 			SStartUpdateSet s = new SStartUpdateSet();
 			try
 			{
-				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
-				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
-				s.command = (ushort)(NetCommand.START_UPDATE_SET);
+				s.receiver = (ushort)m_mainWindow.m_appData.Receiver;
+				s.sender = (ushort)m_mainWindow.m_appData.Sender;
+				s.command = (ushort)NetCommand.START_UPDATE_SET;
 				s.size = Convert.ToUInt32(m_tbStartSize.Text, 16);
 				s.magic = Convert.ToUInt16(m_tbStartMagic.Text, 16);
 				s.crc = Convert.ToUInt16(m_tbStartCrc.Text, 16);
@@ -241,9 +241,9 @@ namespace RenlaVo
 			SMessageSimple s = new SMessageSimple();
 			try
 			{
-				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
-				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
-				s.command = (ushort)(NetCommand.BINARY_DATA_SET);
+				s.receiver = (ushort)m_mainWindow.m_appData.Receiver;
+				s.sender = (ushort)m_mainWindow.m_appData.Sender;
+				s.command = (ushort)NetCommand.BINARY_DATA_SET;
 			}
 			catch
 			{
@@ -269,9 +269,9 @@ namespace RenlaVo
 			SMessageSimple s = new SMessageSimple();
 			try
 			{
-				s.receiver = (ushort)(m_mainWindow.m_appData.Receiver);
-				s.sender = (ushort)(m_mainWindow.m_appData.Sender);
-				s.command = (ushort)(NetCommand.END_UPDATE_SET);
+				s.receiver = (ushort)m_mainWindow.m_appData.Receiver;
+				s.sender = (ushort)m_mainWindow.m_appData.Sender;
+				s.command = (ushort)NetCommand.END_UPDATE_SET;
 			}
 			catch
 			{

@@ -52,8 +52,6 @@ namespace RenlaVo
     public MainWindow()
     {
       InitializeComponent();
-      //
-      SHardware hardware = FlashData.m_hardware;
       m_appData = new AppData();
       m_appData.Read();
       // command box
@@ -846,8 +844,8 @@ namespace RenlaVo
           txmsg = string.Format("{0, -10}{1, -25}{2, -25}{3, -20}{4, -10}{5, -10}{6, -10}{7, -10}{8, -10}",DateTime.Now.ToLongTimeString(),(NetNode)temp.receiver,(NetNode)temp.sender,(NetCommand)temp.command,temp.aux,temp.instant,temp.average,temp.minimum,temp.maximum);
           break;
         case NetCommand.DEBUG_REQ :
-          SDebug debREq =  BytesToStruct<SDebug>( data );
-          txmsg = string.Format("{0, -10}{1, -25}{2, -25}{3, -20}{4, -10}{5, -10}",DateTime.Now.ToLongTimeString(),(NetNode)debREq.receiver,(NetNode)debREq.sender,(NetCommand)debREq.command,debREq.aux,debREq.num);
+          SDebug debReq =  BytesToStruct<SDebug>( data );
+          txmsg = string.Format("{0, -10}{1, -25}{2, -25}{3, -20}{4, -10}{5, -10}",DateTime.Now.ToLongTimeString(),(NetNode)debReq.receiver,(NetNode)debReq.sender,(NetCommand)debReq.command,debReq.aux,debReq.num);
           break;
         case NetCommand.DEBUG_RES :
           SDebug deb = BytesToStruct<SDebug>( data );
@@ -1396,7 +1394,7 @@ namespace RenlaVo
       this.m_butSend.Location = new System.Drawing.Point( 770, 284 );
       this.m_butSend.Name = "m_butSend";
       this.m_butSend.Size = new System.Drawing.Size( 60, 22 );
-      this.m_butSend.TabIndex = 0x3B;
+      this.m_butSend.TabIndex = 59;
       this.m_butSend.Text = "Send";
       this.m_butSend.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.m_butSend.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -1437,7 +1435,7 @@ namespace RenlaVo
       this.label11.Location = new System.Drawing.Point( 220, 225 );
       this.label11.Name = "label11";
       this.label11.Size = new System.Drawing.Size( 41, 13 );
-      this.label11.TabIndex = 0x48;
+      this.label11.TabIndex = 72;
       this.label11.Text = "Sender";
       // m_cbReceiver
       this.m_cbReceiver.Font = new System.Drawing.Font( "Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
@@ -1445,40 +1443,40 @@ namespace RenlaVo
       this.m_cbReceiver.Location = new System.Drawing.Point( 15, 240 );
       this.m_cbReceiver.Name = "m_cbReceiver";
       this.m_cbReceiver.Size = new System.Drawing.Size( 200, 22 );
-      this.m_cbReceiver.TabIndex = 0x49;
+      this.m_cbReceiver.TabIndex = 73;
       // m_cbCommand
       this.m_cbCommand.Font = new System.Drawing.Font( "Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
       this.m_cbCommand.FormattingEnabled = true;
       this.m_cbCommand.Location = new System.Drawing.Point( 375, 240 );
       this.m_cbCommand.Name = "m_cbCommand";
       this.m_cbCommand.Size = new System.Drawing.Size( 150, 22 );
-      this.m_cbCommand.TabIndex = 0x4A;
+      this.m_cbCommand.TabIndex = 74;
       // m_tbSender
       this.m_tbSender.Font = new System.Drawing.Font( "Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
       this.m_tbSender.Location = new System.Drawing.Point( 220, 241 );
       this.m_tbSender.Name = "m_tbSender";
       this.m_tbSender.Size = new System.Drawing.Size( 150, 20 );
-      this.m_tbSender.TabIndex = 0x4B;
+      this.m_tbSender.TabIndex = 75;
       // label12
       this.label12.AutoSize = true;
       this.label12.Location = new System.Drawing.Point( 15, 225 );
       this.label12.Name = "label12";
       this.label12.Size = new System.Drawing.Size( 50, 13 );
-      this.label12.TabIndex = 0x4C;
+      this.label12.TabIndex = 76;
       this.label12.Text = "Receiver";
       // label13
       this.label13.AutoSize = true;
       this.label13.Location = new System.Drawing.Point( 375, 225 );
       this.label13.Name = "label13";
       this.label13.Size = new System.Drawing.Size( 54, 13 );
-      this.label13.TabIndex = 0x4D;
+      this.label13.TabIndex = 77;
       this.label13.Text = "Command";
       // m_tbPayload
       this.m_tbPayload.Font = new System.Drawing.Font( "Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
       this.m_tbPayload.Location = new System.Drawing.Point( 595, 241 );
       this.m_tbPayload.Name = "m_tbPayload";
       this.m_tbPayload.Size = new System.Drawing.Size( 165, 20 );
-      this.m_tbPayload.TabIndex = 0x4E;
+      this.m_tbPayload.TabIndex = 78;
       // m_butManagedSend
       this.m_butManagedSend.BackColor = System.Drawing.SystemColors.Control;
       this.m_butManagedSend.FlatAppearance.BorderSize = 0;
@@ -1489,7 +1487,7 @@ namespace RenlaVo
       this.m_butManagedSend.Location = new System.Drawing.Point( 770, 240 );
       this.m_butManagedSend.Name = "m_butManagedSend";
       this.m_butManagedSend.Size = new System.Drawing.Size( 60, 22 );
-      this.m_butManagedSend.TabIndex = 0x4F;
+      this.m_butManagedSend.TabIndex = 79;
       this.m_butManagedSend.Text = "Send";
       this.m_butManagedSend.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.m_butManagedSend.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -1507,7 +1505,7 @@ namespace RenlaVo
       this.m_tbAux.Location = new System.Drawing.Point( 530, 241 );
       this.m_tbAux.Name = "m_tbAux";
       this.m_tbAux.Size = new System.Drawing.Size( 60, 20 );
-      this.m_tbAux.TabIndex = 0x53;
+      this.m_tbAux.TabIndex = 83;
       this.m_tbAux.Text = "0";
       this.m_tbAux.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
       // label15
@@ -1515,7 +1513,7 @@ namespace RenlaVo
       this.label15.Location = new System.Drawing.Point( 530, 225 );
       this.label15.Name = "label15";
       this.label15.Size = new System.Drawing.Size( 51, 13 );
-      this.label15.TabIndex = 0x54;
+      this.label15.TabIndex = 84;
       this.label15.Text = "Aux Data";
       // label8
       this.label8.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
@@ -1528,7 +1526,7 @@ namespace RenlaVo
       this.label1.Location = new System.Drawing.Point( 700, 0 );
       this.label1.Name = "label1";
       this.label1.Size = new System.Drawing.Size( 3, 200 );
-      this.label1.TabIndex = 0x27;
+      this.label1.TabIndex = 39;
       // label2
       this.label2.ForeColor = System.Drawing.SystemColors.ControlLightLight;
       this.label2.Location = new System.Drawing.Point( 10, 180 );
@@ -1542,7 +1540,7 @@ namespace RenlaVo
       this.label3.Location = new System.Drawing.Point( 179, 180 );
       this.label3.Name = "label3";
       this.label3.Size = new System.Drawing.Size( 160, 18 );
-      this.label3.TabIndex = 0x29;
+      this.label3.TabIndex = 41;
       this.label3.Text = "FTDI Device Connection";
       this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // label4
@@ -1550,7 +1548,7 @@ namespace RenlaVo
       this.label4.Location = new System.Drawing.Point( 778, 180 );
       this.label4.Name = "label4";
       this.label4.Size = new System.Drawing.Size( 136, 18 );
-      this.label4.TabIndex = 0x2A;
+      this.label4.TabIndex = 42;
       this.label4.Text = "Device Functions";
       this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // m_butHelp
@@ -1629,7 +1627,7 @@ namespace RenlaVo
       this.m_tbConnection.Name = "m_tbConnection";
       this.m_tbConnection.ReadOnly = true;
       this.m_tbConnection.Size = new System.Drawing.Size( 280, 70 );
-      this.m_tbConnection.TabIndex = 0x3A;
+      this.m_tbConnection.TabIndex = 58;
       this.m_tbConnection.Text = "not connected";
       this.m_tbConnection.WordWrap = false;
       // label9
@@ -1637,7 +1635,7 @@ namespace RenlaVo
       this.label9.Location = new System.Drawing.Point( 980, -1 );
       this.label9.Name = "label9";
       this.label9.Size = new System.Drawing.Size( 3, 200 );
-      this.label9.TabIndex = 0x3B;
+      this.label9.TabIndex = 59;
       // label10
       this.label10.ForeColor = System.Drawing.SystemColors.ControlLightLight;
       this.label10.Location = new System.Drawing.Point( 1010, 179 );
@@ -1650,7 +1648,7 @@ namespace RenlaVo
       this.m_radByte.Location = new System.Drawing.Point( 990, 9 );
       this.m_radByte.Name = "m_radByte";
       this.m_radByte.Size = new System.Drawing.Size( 100, 20 );
-      this.m_radByte.TabIndex = 0x3D;
+      this.m_radByte.TabIndex = 61;
       this.m_radByte.Text = "Byte View";
       this.m_radByte.UseVisualStyleBackColor = true;
       this.m_radByte.Click += new System.EventHandler( this.EvRadByte );
@@ -1659,7 +1657,7 @@ namespace RenlaVo
       this.m_radString.Location = new System.Drawing.Point( 990, 34 );
       this.m_radString.Name = "m_radString";
       this.m_radString.Size = new System.Drawing.Size( 100, 20 );
-      this.m_radString.TabIndex = 0x3E;
+      this.m_radString.TabIndex = 62;
       this.m_radString.TabStop = true;
       this.m_radString.Text = "Message View";
       this.m_radString.UseVisualStyleBackColor = true;
@@ -1675,7 +1673,7 @@ namespace RenlaVo
       this.m_butFlashData.Location = new System.Drawing.Point( 710, 40 );
       this.m_butFlashData.Name = "m_butFlashData";
       this.m_butFlashData.Size = new System.Drawing.Size( 125, 22 );
-      this.m_butFlashData.TabIndex = 0x3F;
+      this.m_butFlashData.TabIndex = 63;
       this.m_butFlashData.Text = "FLASH Data...";
       this.m_butFlashData.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
       this.m_butFlashData.UseVisualStyleBackColor = false;
@@ -1691,7 +1689,7 @@ namespace RenlaVo
       this.m_butTemperature.Location = new System.Drawing.Point( 850, 39 );
       this.m_butTemperature.Name = "m_butTemperature";
       this.m_butTemperature.Size = new System.Drawing.Size( 125, 22 );
-      this.m_butTemperature.TabIndex = 0x40;
+      this.m_butTemperature.TabIndex = 64;
       this.m_butTemperature.Text = "Temperature...";
       this.m_butTemperature.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
       this.m_butTemperature.UseVisualStyleBackColor = false;
@@ -1707,7 +1705,7 @@ namespace RenlaVo
       this.m_butLed.Location = new System.Drawing.Point( 850, 10 );
       this.m_butLed.Name = "m_butLed";
       this.m_butLed.Size = new System.Drawing.Size( 125, 22 );
-      this.m_butLed.TabIndex = 0x41;
+      this.m_butLed.TabIndex = 65;
       this.m_butLed.Text = "LED Blinky...";
       this.m_butLed.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
       this.m_butLed.UseVisualStyleBackColor = false;
@@ -1723,7 +1721,7 @@ namespace RenlaVo
       this.m_butParam.Location = new System.Drawing.Point( 710, 70 );
       this.m_butParam.Name = "m_butParam";
       this.m_butParam.Size = new System.Drawing.Size( 125, 22 );
-      this.m_butParam.TabIndex = 0x42;
+      this.m_butParam.TabIndex = 66;
       this.m_butParam.Text = "FLASH Param...";
       this.m_butParam.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
       this.m_butParam.UseVisualStyleBackColor = false;
@@ -1739,7 +1737,7 @@ namespace RenlaVo
       this.m_butDebug.Location = new System.Drawing.Point( 850, 70 );
       this.m_butDebug.Name = "m_butDebug";
       this.m_butDebug.Size = new System.Drawing.Size( 125, 22 );
-      this.m_butDebug.TabIndex = 0x43;
+      this.m_butDebug.TabIndex = 67;
       this.m_butDebug.Text = "Debug Buffer...";
       this.m_butDebug.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
       this.m_butDebug.UseVisualStyleBackColor = false;
@@ -1755,7 +1753,7 @@ namespace RenlaVo
       this.m_butScan.Location = new System.Drawing.Point( 115, 70 );
       this.m_butScan.Name = "m_butScan";
       this.m_butScan.Size = new System.Drawing.Size( 62, 22 );
-      this.m_butScan.TabIndex = 0x44;
+      this.m_butScan.TabIndex = 68;
       this.m_butScan.Text = "Scan";
       this.m_butScan.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.m_butScan.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -1767,7 +1765,7 @@ namespace RenlaVo
       this.m_cbConnection.Location = new System.Drawing.Point( 115, 40 );
       this.m_cbConnection.Name = "m_cbConnection";
       this.m_cbConnection.Size = new System.Drawing.Size( 280, 0x15 );
-      this.m_cbConnection.TabIndex = 0x45;
+      this.m_cbConnection.TabIndex = 69;
       // m_butFtdiConnect
       this.m_butFtdiConnect.BackColor = System.Drawing.SystemColors.Control;
       this.m_butFtdiConnect.FlatAppearance.BorderSize = 0;
@@ -1838,7 +1836,7 @@ namespace RenlaVo
       this.label24.Location = new System.Drawing.Point( 408, 8 );
       this.label24.Name = "label24";
       this.label24.Size = new System.Drawing.Size( 288, 187 );
-      this.label24.TabIndex = 0x67;
+      this.label24.TabIndex = 103;
       // textBox1
       this.textBox1.BackColor = System.Drawing.SystemColors.Control;
       this.textBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -1848,14 +1846,14 @@ namespace RenlaVo
       this.textBox1.Name = "textBox1";
       this.textBox1.ReadOnly = true;
       this.textBox1.Size = new System.Drawing.Size( 280, 70 );
-      this.textBox1.TabIndex = 0x66;
+      this.textBox1.TabIndex = 102;
       this.textBox1.Text = "not connected";
       this.textBox1.WordWrap = false;
       // m_ckSimulation
       this.m_ckSimulation.Location = new System.Drawing.Point( 115, 10 );
       this.m_ckSimulation.Name = "m_ckSimulation";
       this.m_ckSimulation.Size = new System.Drawing.Size( 280, 21 );
-      this.m_ckSimulation.TabIndex = 0x65;
+      this.m_ckSimulation.TabIndex = 101;
       this.m_ckSimulation.Text = "Use Simulation UART Connection";
       this.m_ckSimulation.UseVisualStyleBackColor = true;
       this.m_ckSimulation.CheckedChanged += new System.EventHandler( this.EvCheckSimulation );
@@ -1879,14 +1877,14 @@ namespace RenlaVo
       this.label23.Location = new System.Drawing.Point( 1170, 81 );
       this.label23.Name = "label23";
       this.label23.Size = new System.Drawing.Size( 24, 13 );
-      this.label23.TabIndex = 0x63;
+      this.label23.TabIndex = 99;
       this.label23.Text = "[°C]";
       // m_tbTemperature
       this.m_tbTemperature.Font = new System.Drawing.Font( "Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
       this.m_tbTemperature.Location = new System.Drawing.Point( 1110, 78 );
       this.m_tbTemperature.Name = "m_tbTemperature";
       this.m_tbTemperature.Size = new System.Drawing.Size( 60, 20 );
-      this.m_tbTemperature.TabIndex = 0x62;
+      this.m_tbTemperature.TabIndex = 98;
       this.m_tbTemperature.Text = "26.78";
       this.m_tbTemperature.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
       // label22
@@ -1894,13 +1892,13 @@ namespace RenlaVo
       this.label22.Location = new System.Drawing.Point( 1133, 8 );
       this.label22.Name = "label22";
       this.label22.Size = new System.Drawing.Size( 33, 13 );
-      this.label22.TabIndex = 0x61;
+      this.label22.TabIndex = 97;
       this.label22.Text = "LEDs";
       // m_butButton
       this.m_butButton.Location = new System.Drawing.Point( 1110, 49 );
       this.m_butButton.Name = "m_butButton";
       this.m_butButton.Size = new System.Drawing.Size( 80, 25 );
-      this.m_butButton.TabIndex = 0x60;
+      this.m_butButton.TabIndex = 96;
       this.m_butButton.Text = "Push Button";
       this.m_butButton.UseVisualStyleBackColor = true;
       this.m_butButton.MouseDown += new System.Windows.Forms.MouseEventHandler( this.EvButButtonDown );
@@ -1910,25 +1908,25 @@ namespace RenlaVo
       this.m_labGreen.Location = new System.Drawing.Point( 1170, 24 );
       this.m_labGreen.Name = "m_labGreen";
       this.m_labGreen.Size = new System.Drawing.Size( 20, 0x12 );
-      this.m_labGreen.TabIndex = 0x5F;
+      this.m_labGreen.TabIndex = 95;
       // m_labBlue
       this.m_labBlue.BackColor = System.Drawing.Color.Blue;
       this.m_labBlue.Location = new System.Drawing.Point( 1110, 24 );
       this.m_labBlue.Name = "m_labBlue";
       this.m_labBlue.Size = new System.Drawing.Size( 20, 0x12 );
-      this.m_labBlue.TabIndex = 0x5E;
+      this.m_labBlue.TabIndex = 94;
       // m_labRed
       this.m_labRed.BackColor = System.Drawing.Color.Red;
       this.m_labRed.Location = new System.Drawing.Point( 1140, 24 );
       this.m_labRed.Name = "m_labRed";
       this.m_labRed.Size = new System.Drawing.Size( 20, 0x12 );
-      this.m_labRed.TabIndex = 0x5D;
+      this.m_labRed.TabIndex = 93;
       // label21
       this.label21.ForeColor = System.Drawing.SystemColors.ControlLightLight;
       this.label21.Location = new System.Drawing.Point( 1111, 178 );
       this.label21.Name = "label21";
       this.label21.Size = new System.Drawing.Size( 107, 18 );
-      this.label21.TabIndex = 0x5C;
+      this.label21.TabIndex = 92;
       this.label21.Text = "Node Functions";
       this.label21.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // label20
@@ -1936,7 +1934,7 @@ namespace RenlaVo
       this.label20.Location = new System.Drawing.Point( 1090, -1 );
       this.label20.Name = "label20";
       this.label20.Size = new System.Drawing.Size( 3, 200 );
-      this.label20.TabIndex = 0x5B;
+      this.label20.TabIndex = 91;
       // m_cbMqttNode
       this.m_cbMqttNode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.m_cbMqttNode.Font = new System.Drawing.Font( "Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
@@ -1944,7 +1942,7 @@ namespace RenlaVo
       this.m_cbMqttNode.Location = new System.Drawing.Point( 475, 10 );
       this.m_cbMqttNode.Name = "m_cbMqttNode";
       this.m_cbMqttNode.Size = new System.Drawing.Size( 220, 22 );
-      this.m_cbMqttNode.TabIndex = 0x55;
+      this.m_cbMqttNode.TabIndex = 85;
       this.m_cbMqttNode.SelectedIndexChanged += new System.EventHandler( this.EvTopicChanged );
       // m_tbMqttName
       this.m_tbMqttName.Font = new System.Drawing.Font( "Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)) );
@@ -1957,13 +1955,13 @@ namespace RenlaVo
       this.m_tbMqttPsw.Location = new System.Drawing.Point( 475, 70 );
       this.m_tbMqttPsw.Name = "m_tbMqttPsw";
       this.m_tbMqttPsw.Size = new System.Drawing.Size( 160, 20 );
-      this.m_tbMqttPsw.TabIndex = 0x59;
+      this.m_tbMqttPsw.TabIndex = 89;
       // label19
       this.label19.ForeColor = System.Drawing.SystemColors.ControlLightLight;
       this.label19.Location = new System.Drawing.Point( 473, 180 );
       this.label19.Name = "label19";
       this.label19.Size = new System.Drawing.Size( 160, 18 );
-      this.label19.TabIndex = 0x58;
+      this.label19.TabIndex = 88;
       this.label19.Text = "MQTT/ Node Connection";
       this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
       // label18
@@ -1971,26 +1969,26 @@ namespace RenlaVo
       this.label18.Location = new System.Drawing.Point( 409, 15 );
       this.label18.Name = "label18";
       this.label18.Size = new System.Drawing.Size( 0x41, 13 );
-      this.label18.TabIndex = 0x57;
+      this.label18.TabIndex = 87;
       this.label18.Text = "Topic/Node";
       // label17
       this.label17.Location = new System.Drawing.Point( 415, 74 );
       this.label17.Name = "label17";
       this.label17.Size = new System.Drawing.Size( 0x35, 13 );
-      this.label17.TabIndex = 0x56;
+      this.label17.TabIndex = 86;
       this.label17.Text = "Password";
       // label16
       this.label16.Location = new System.Drawing.Point( 415, 44 );
       this.label16.Name = "label16";
       this.label16.Size = new System.Drawing.Size( 0x23, 13 );
-      this.label16.TabIndex = 0x55;
+      this.label16.TabIndex = 85;
       this.label16.Text = "Name";
       // label6
       this.label6.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.label6.Location = new System.Drawing.Point( 400, 0 );
       this.label6.Name = "label6";
       this.label6.Size = new System.Drawing.Size( 3, 200 );
-      this.label6.TabIndex = 0x47;
+      this.label6.TabIndex = 71;
       // m_timSysTick
       this.m_timSysTick.Enabled = true;
       this.m_timSysTick.Interval = 10;
@@ -1999,7 +1997,7 @@ namespace RenlaVo
       this.label25.Location = new System.Drawing.Point( 1100, 7 );
       this.label25.Name = "label25";
       this.label25.Size = new System.Drawing.Size( 123, 187 );
-      this.label25.TabIndex = 0x68;
+      this.label25.TabIndex = 104;
       // MainWindow
       this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -2024,7 +2022,7 @@ namespace RenlaVo
       this.Controls.Add( this.m_ribPanel );
       this.Controls.Add( this.m_statusBar );
       this.Icon = ((System.Drawing.Icon)(resources.GetObject( "$this.Icon" )));
-      this.MinimumSize = new System.Drawing.Size( 0x4E2, 800 );
+      this.MinimumSize = new System.Drawing.Size( 1250, 800 );
       this.Name = "MainWindow";
       this.Text = "RenlaVo Monitoring Tool";
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler( this.EvClosing );

@@ -65,7 +65,7 @@ namespace RenlaVo
 			m_thReceive.Priority = ThreadPriority.Normal;
 			m_thReceive.Start();
 
-			return string.Format("Simulation FTDI UART connected");
+			return "Simulation FTDI UART connected";
 		}
 
 		public void Disconnect()
