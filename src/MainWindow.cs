@@ -584,12 +584,12 @@ namespace RenlaVo
     /// </summary>
     private void EvButButtonDown(object sender, MouseEventArgs e)
     {
-      SEvent exe = new SEvent();
-      exe.sender = (ushort)m_appData.Sender;
-      exe.receiver = (ushort)NetNode.PC_RALLERIX_BASE_1000;
-      exe.command = (ushort)NetCommand.EVENT_INFORMATION;
-      exe.text = "Rallerix Button Down";
-      byte[] txData = StructToBytes( exe, 58 );
+      SEvent evt = new SEvent();
+      evt.sender = (ushort)m_appData.Sender;
+      evt.receiver = (ushort)NetNode.PC_RALLERIX_BASE_1000;
+      evt.command = (ushort)NetCommand.EVENT_INFORMATION;
+      evt.text = "Rallerix Button Down";
+      byte[] txData = StructToBytes( evt, 58 );
       // container transport
       string txmsg = "";
       foreach (byte by in txData)
@@ -601,12 +601,12 @@ namespace RenlaVo
 
     private void EvButButtonUp(object sender, MouseEventArgs e)
     {
-      SEvent exe = new SEvent();
-      exe.sender = (ushort)m_appData.Sender;
-      exe.receiver = (ushort)NetNode.PC_RALLERIX_BASE_1000;
-      exe.command = (ushort)NetCommand.EVENT_INFORMATION;
-      exe.text = "Rallerix Button Up";
-      byte[] txData = StructToBytes( exe, 58 );
+      SEvent evt = new SEvent();
+      evt.sender = (ushort)m_appData.Sender;
+      evt.receiver = (ushort)NetNode.PC_RALLERIX_BASE_1000;
+      evt.command = (ushort)NetCommand.EVENT_INFORMATION;
+      evt.text = "Rallerix Button Up";
+      byte[] txData = StructToBytes( evt, 58 );
       // container transport
       string txmsg = "";
       foreach (byte by in txData)
@@ -714,8 +714,8 @@ namespace RenlaVo
         case NetCommand.EVENT_ERROR :
         case NetCommand.EVENT_WARNING :
         case NetCommand.EVENT_INFORMATION :
-          SEvent exe = BytesToStruct<SEvent>( data );
-          txmsg = string.Format("{0, -10}{1, -25}{2, -25}{3, -20}{4, -10}{5, -10}{6}",DateTime.Now.ToLongTimeString(),(NetNode)exe.receiver,(NetNode)exe.sender,(NetCommand)exe.command,exe.aux,exe.data,exe.text);
+          SEvent evt = BytesToStruct<SEvent>( data );
+          txmsg = string.Format("{0, -10}{1, -25}{2, -25}{3, -20}{4, -10}{5, -10}{6}",DateTime.Now.ToLongTimeString(),(NetNode)evt.receiver,(NetNode)evt.sender,(NetCommand)evt.command,evt.aux,evt.data,evt.text);
           break;
         case NetCommand.RESET_SET :
           SMessageSimple rst = BytesToStruct<SMessageSimple>( data );
